@@ -17,8 +17,7 @@ namespace gembox_helper
 
         public static void AddStructItemToArray(ComArray array, ConstructorInfo constructor, object[] parameters)
         {
-            object structItem = constructor.Invoke(parameters);
-            array.AddItem(structItem);
+            array.AddItem(constructor.Invoke(parameters));
         }
 
         public static void CopyElementCollectionToArray(ElementCollection src, ComArray dst)
